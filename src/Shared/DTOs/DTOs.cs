@@ -100,3 +100,42 @@ public class EquipmentDataDto
     public float AttackSpeed { get; set; }
     public int RequiredLevel { get; set; } = 1;
 }
+
+/// <summary>One inventory stack or equipped piece.</summary>
+public class ItemDto
+{
+    /// <summary>Item key the client sends back to equip, use, drop or sell it.</summary>
+    public string Key { get; set; } = "";
+    public string Name { get; set; } = "";
+    /// <summary>Stack size.</summary>
+    public int Count { get; set; } = 1;
+    /// <summary>Equipment stats; null for an item that isn't equipment.</summary>
+    public EquipmentDataDto? Equipment { get; set; }
+}
+
+/// <summary>One character on the account, as the character list shows it.</summary>
+public class CharacterSummaryDto
+{
+    public string CharacterId { get; set; } = "";
+    public string Name { get; set; } = "";
+    public int Level { get; set; } = 1;
+    public VocationId Vocation { get; set; }
+}
+
+/// <summary>One item a shop sells.</summary>
+public class ShopItemDto
+{
+    public string ItemKey { get; set; } = "";
+    public string Name { get; set; } = "";
+    /// <summary>Price in gold.</summary>
+    public int Price { get; set; }
+}
+
+/// <summary>One party member.</summary>
+public class PartyMemberDto
+{
+    public string Name { get; set; } = "";
+    public bool IsLeader { get; set; }
+    public int Level { get; set; } = 1;
+    public float HpPercent { get; set; } = 1f;
+}
